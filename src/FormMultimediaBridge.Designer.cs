@@ -188,7 +188,6 @@ namespace MultimediaBridge
             // 
             // panelPreview
             // 
-            this.panelPreview.Controls.Add(this.panelPreviewBribge);
             this.panelPreview.Location = new System.Drawing.Point(476, 15);
             this.panelPreview.Margin = new System.Windows.Forms.Padding(4);
             this.panelPreview.Name = "panelPreview";
@@ -208,7 +207,7 @@ namespace MultimediaBridge
             // panelPreviewBribge
             // 
             this.panelPreviewBribge.Controls.Add(this.WMP);
-            this.panelPreviewBribge.Location = new System.Drawing.Point(0, 0);
+            this.panelPreviewBribge.Location = new System.Drawing.Point(476, 15);
             this.panelPreviewBribge.Name = "panelPreviewBribge";
             this.panelPreviewBribge.Size = new System.Drawing.Size(593, 436);
             this.panelPreviewBribge.TabIndex = 15;
@@ -231,6 +230,7 @@ namespace MultimediaBridge
             this.Controls.Add(this.radioStreamToNet);
             this.Controls.Add(this.radioReceiveStream);
             this.Controls.Add(this.panelPreview);
+            this.Controls.Add(this.panelPreviewBribge);
             this.Controls.Add(this.labelUrlInfo);
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "FormMultimediaBridge";

@@ -167,22 +167,21 @@ namespace MultimediaBridge
         
         private void StartTimer_Tick(object sender, EventArgs e)
         {
+            // The timer is stopped first, so a RenderFile failure does not repeat every 3000 ms.
+            StartTimer.Stop();
             labelUrlInfo.Text = "Rendering: " + bridgeName + " ...";
-            // A new filter graph is built on every tick, so a second preview replaces the
-            // reference without stopping the earlier graph.
+            // A new filter graph is built on every tick, so the earlier graph is stopped first.
+            if (m_objFilterGraph != null)
+                m_objFilterGraph.Stop();
             m_objFilterGraph = new FilgraphManagerClass();
             m_objFilterGraph.RenderFile(bridgeName);
             IVideoWindow m_objVideoWindow = (IVideoWindow)m_objFilterGraph;
             m_objVideoWindow.Owner = (int)panelPreview.Handle;
             m_objVideoWindow.SetWindowPosition(0, 0, panelPreview.Width, panelPreview.Height);
-            // Bitwise AND keeps only the child bit if the renderer already had it set, and clears
-            // every other style bit.
-            m_objVideoWindow.WindowStyle = WS_CHILD & m_objVideoWindow.WindowStyle;
+            // Bitwise OR sets the child bit and keeps the renderer's other style bits.
+            m_objVideoWindow.WindowStyle = WS_CHILD | m_objVideoWindow.WindowStyle;
             m_objFilterGraph.Run();
             labelUrlInfo.Text = "Playing: " + bridgeName + " ...";
-            // The timer is stopped only after the graph runs; if RenderFile throws, the tick
-            // repeats every 3000 ms.
-            StartTimer.Stop();
         }
 
         private void checkBoxRegisterDev_CheckedChanged(object sender, EventArgs e)

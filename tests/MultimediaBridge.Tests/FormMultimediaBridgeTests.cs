@@ -130,6 +130,7 @@ namespace MultimediaBridge.Tests
 
             AxWMPLib.AxWindowsMediaPlayer player = Find<AxWMPLib.AxWindowsMediaPlayer>(form, "WMP");
             Assert.Equal("bridge-csharp", player.URL);
+            Assert.True(player.Visible);
             Assert.False(Find<Button>(form, "buttonMakeBridge").Enabled);
             Assert.False(Find<ComboBox>(form, "comboSource").Enabled);
             Destroy(form);
