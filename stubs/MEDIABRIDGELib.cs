@@ -32,21 +32,21 @@ namespace MEDIABRIDGELib
         {
             if (string.IsNullOrEmpty(bsSource))
                 throw new COMException("The source is empty");
-            Match sout = Regex.Match(bsParams ?? "", @":(\w+)\{[^}]*\bdst=([^,}\s]+)");
+            Match sout = Regex.Match(bsParams, @":(\w+)\{[^}]*\bdst=([^,}\s]+)");
             if (string.IsNullOrEmpty(pbsName) && sout.Success)
                 pbsName = sout.Groups[1].Value + "://" + sout.Groups[2].Value;
             if (string.IsNullOrEmpty(pbsName))
                 throw new COMException("The bridge name is empty");
 
+            List<string[]> bridges = ReadBridges();
             string kind;
-            if (InBridgeNames().Contains(bsSource))
+            if (bridges.Exists(b => b[1] == "in" && b[3] == bsSource))
                 kind = "out";
             else if (Uri.IsWellFormedUriString(bsSource, UriKind.Absolute))
                 kind = "in";
             else
                 throw new COMException("No bridge named " + bsSource);
-            List<string[]> bridges = ReadBridges();
-            bridges.Add(new[] { processId, kind, bsSource, pbsName, bsParams ?? "" });
+            bridges.Add(new[] { processId, kind, bsSource, pbsName, bsParams });
             WriteBridges(bridges);
         }
 
