@@ -145,6 +145,10 @@ namespace MultimediaBridge
             try
             {
                 ((IMediaBridgeMng)m_objMLBridgeMng).DestroyBridge(comboSource.Text);
+                // The network preview of the freed bridge ends with it, pending or running.
+                StartTimer.Stop();
+                if (m_objFilterGraph != null)
+                    m_objFilterGraph.Stop();
                 enableControls();
             }
             catch (Exception ex)
@@ -161,7 +165,7 @@ namespace MultimediaBridge
             comboDest.Enabled = true;
             textBoxParams.Enabled = true;
             buttonMakeBridge.Enabled = true;
-            checkBoxRegisterDev.Enabled = true;
+            checkBoxRegisterDev.Enabled = radioReceiveStream.Checked;
             buttonDestroyBridge.Enabled = false;
         }
         
