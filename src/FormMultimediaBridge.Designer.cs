@@ -45,10 +45,10 @@ namespace MultimediaBridge
             this.StartTimer = new System.Windows.Forms.Timer(this.components);
             this.panelPreview = new System.Windows.Forms.Panel();
             this.labelUrlInfo = new System.Windows.Forms.Label();
-            this.panelPreviewBribge = new System.Windows.Forms.Panel();
+            this.panelPreviewBridge = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.WMP)).BeginInit();
             this.panelPreview.SuspendLayout();
-            this.panelPreviewBribge.SuspendLayout();
+            this.panelPreviewBridge.SuspendLayout();
             this.SuspendLayout();
             // 
             // radioReceiveStream
@@ -204,13 +204,13 @@ namespace MultimediaBridge
             this.labelUrlInfo.TabIndex = 14;
             this.labelUrlInfo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // panelPreviewBribge
+            // panelPreviewBridge
             // 
-            this.panelPreviewBribge.Controls.Add(this.WMP);
-            this.panelPreviewBribge.Location = new System.Drawing.Point(476, 15);
-            this.panelPreviewBribge.Name = "panelPreviewBribge";
-            this.panelPreviewBribge.Size = new System.Drawing.Size(593, 436);
-            this.panelPreviewBribge.TabIndex = 15;
+            this.panelPreviewBridge.Controls.Add(this.WMP);
+            this.panelPreviewBridge.Location = new System.Drawing.Point(476, 15);
+            this.panelPreviewBridge.Name = "panelPreviewBridge";
+            this.panelPreviewBridge.Size = new System.Drawing.Size(593, 436);
+            this.panelPreviewBridge.TabIndex = 15;
             // 
             // FormMultimediaBridge
             // 
@@ -230,7 +230,7 @@ namespace MultimediaBridge
             this.Controls.Add(this.radioStreamToNet);
             this.Controls.Add(this.radioReceiveStream);
             this.Controls.Add(this.panelPreview);
-            this.Controls.Add(this.panelPreviewBribge);
+            this.Controls.Add(this.panelPreviewBridge);
             this.Controls.Add(this.labelUrlInfo);
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "FormMultimediaBridge";
@@ -238,7 +238,7 @@ namespace MultimediaBridge
             this.Load += new System.EventHandler(this.Form1_Load);
             ((System.ComponentModel.ISupportInitialize)(this.WMP)).EndInit();
             this.panelPreview.ResumeLayout(false);
-            this.panelPreviewBribge.ResumeLayout(false);
+            this.panelPreviewBridge.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -261,6 +261,6 @@ namespace MultimediaBridge
         private System.Windows.Forms.Timer StartTimer;
         private System.Windows.Forms.Panel panelPreview;
         private System.Windows.Forms.Label labelUrlInfo;
-        private System.Windows.Forms.Panel panelPreviewBribge;
+        private System.Windows.Forms.Panel panelPreviewBridge;
     }
 }

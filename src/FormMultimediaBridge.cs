@@ -124,7 +124,7 @@ namespace MultimediaBridge
             {
                 panelPreview.Visible = false;
                 labelUrlInfo.Visible = false;
-                panelPreviewBribge.Visible = true;
+                panelPreviewBridge.Visible = true;
                 // In receive mode the player opens the bridge name as its URL.
                 WMP.URL = bridgeURL;
             }
@@ -132,7 +132,7 @@ namespace MultimediaBridge
             {
                 panelPreview.Visible = true;
                 labelUrlInfo.Visible = true;
-                panelPreviewBribge.Visible = false;
+                panelPreviewBridge.Visible = false;
                 // The network preview starts after a timer delay instead of rendering at once,
                 // giving the outgoing stream time to start.
                 StartTimer.Start();
