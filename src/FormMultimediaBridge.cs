@@ -17,11 +17,10 @@ namespace MultimediaBridge
         public FormMultimediaBridge()
         {
             InitializeComponent();
-            String playerUrl = "Extra parameters. For e.g. vcodec=h264,acodec=mp4a,vb=1024, ab=128) or full VLC sout string like: "+
+            labelParams.Text = "Extra parameters. For e.g. vcodec=h264,acodec=mp4a,vb=1024, ab=128) or full VLC sout string like: "+
             "sout=#transcode{vcodec=h264,vb=800,scale=1,acodec=mp4a,ab=128,channels=2,samplerate=44100} :"+
             "udp{mux=ts,dst=127.0.0.1:1234} :no-sout-rtp-sap :no-sout-standard-sap :ttl=1 :sout-keep"+
             "(keep the dest empty in this case)";
-            labelParams.Text = playerUrl;
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -66,10 +65,10 @@ namespace MultimediaBridge
                 comboSource.Text = "";
                 int iInBridges = 0;
                 string strBridgeInName = null;
-                ((IMediaBridgeMng)m_objMLBridgeMng).GetBridgeInCount(ref iInBridges); 
+                m_objMLBridgeMng.GetBridgeInCount(ref iInBridges); 
                 for (int i = 0; i < iInBridges; i++)
                 {
-                    ((IMediaBridgeMng)m_objMLBridgeMng).GetBridgeInName(i, ref strBridgeInName);
+                    m_objMLBridgeMng.GetBridgeInName(i, ref strBridgeInName);
                     comboSource.Items.Add(strBridgeInName);
                 }
                 if (comboSource.Items.Count > 0)
@@ -94,7 +93,7 @@ namespace MultimediaBridge
             try
             {
                 bridgeName = comboDest.Text;
-                ((IMediaBridgeMng)m_objMLBridgeMng).MakeBridge(comboSource.Text, ref bridgeName, textBoxParams.Text);
+                m_objMLBridgeMng.MakeBridge(comboSource.Text, ref bridgeName, textBoxParams.Text);
                 BeginPreview(bridgeName);
                 // Controls are locked only after the bridge and preview both start; a failure
                 // leaves the form editable.
@@ -144,7 +143,7 @@ namespace MultimediaBridge
         {
             try
             {
-                ((IMediaBridgeMng)m_objMLBridgeMng).DestroyBridge(comboSource.Text);
+                m_objMLBridgeMng.DestroyBridge(comboSource.Text);
                 // The network preview of the freed bridge ends with it, pending or running.
                 StartTimer.Stop();
                 if (m_objFilterGraph != null)
