@@ -178,11 +178,11 @@ namespace MultimediaBridge
                 m_objFilterGraph.Stop();
             m_objFilterGraph = new FilgraphManagerClass();
             m_objFilterGraph.RenderFile(bridgeName);
-            IVideoWindow m_objVideoWindow = (IVideoWindow)m_objFilterGraph;
-            m_objVideoWindow.Owner = (int)panelPreview.Handle;
-            m_objVideoWindow.SetWindowPosition(0, 0, panelPreview.Width, panelPreview.Height);
+            IVideoWindow objVideoWindow = (IVideoWindow)m_objFilterGraph;
+            objVideoWindow.Owner = (int)panelPreview.Handle;
+            objVideoWindow.SetWindowPosition(0, 0, panelPreview.Width, panelPreview.Height);
             // Bitwise OR sets the child bit and keeps the renderer's other style bits.
-            m_objVideoWindow.WindowStyle = WS_CHILD | m_objVideoWindow.WindowStyle;
+            objVideoWindow.WindowStyle = WS_CHILD | objVideoWindow.WindowStyle;
             m_objFilterGraph.Run();
             labelUrlInfo.Text = "Playing: " + bridgeName + " ...";
         }
